@@ -5,7 +5,6 @@ using System.Web;
 using System.Windows;
 using Infragistics.Documents.Excel;
 using System.Data;
-using Infragistics.Windows.Editors;
 using Infragistics.Windows.DataPresenter;
 using System.Windows.Forms;
 using System.Windows.Documents;
