@@ -75,6 +75,9 @@ namespace Dalrilia.Common
 
                 // Save the workbook when the export ends
                 excelExporter.ExportEnded += this.ExportedComplete;
+                excelExporter.CellExporting += this.CellExportingEH;
+                excelExporter.CellExported += this.CellExportedEH;
+                excelExporter.HeaderLabelExported += this.HeaderLabelExportedComplete;
 
                 // Setting worksheet print options (ISO A4)
                 pnlWorkSheet.PrintOptions.Orientation = Orientation.Portrait;
