@@ -17,10 +17,19 @@ namespace Dalrilia.Common
         #region Public Members
 
         /// <summary>
-        /// Placeholder that exports nothing
+        /// Method to copy a data view to the clipboard as tab-separated text
         /// </summary>
         public static void Export(DataView dataView)
         {
+            using (new WaitCursor())
+            {
+                String strExcel = String.Join("\t", dataView.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + "\r\n";
+                foreach (DataRowView row in dataView)
+                {
+                    strExcel += String.Join("\t", row.Row.ItemArray) + "\r\n";
+                }
+                ClipboardCache.SetText(strExcel);
+            }
         }
 
         /// <summary>
@@ -34,7 +43,7 @@ namespace Dalrilia.Common
                 // Records are first built into WPF Table objects, then flattened to text below;
                 // startindex 10 is the cell index that row building jumps to after the NAME
                 // column.
-                ExportXamDataGridRecords(tblReportList, Records, 10, iprevlevel, firstheader, default_currency_symbol, isBalance);
+                ExportXamDataGridRecords(tblReportList, Records, 10, ref iprevlevel, firstheader, default_currency_symbol, isBalance);
                 String strExcel = null;
                 Boolean isFirst = true;
 
@@ -176,7 +185,7 @@ namespace Dalrilia.Common
 
         #region MakeWorkSheetRow
 
-        private static void MakeWorkSheetRow(List<Table> tblReportList, Record record, int startindex, Int32 iprevlevel, bool isBalance)
+        private static void MakeWorkSheetRow(List<Table> tblReportList, Record record, int startindex, ref Int32 iprevlevel, bool isBalance)
         {
             Int32 iHierarchichal = GetHierarchichalLevel(record);
             DataRecord DataRecord = record as DataRecord;
@@ -184,7 +193,7 @@ namespace Dalrilia.Common
             if (record.GetType() == typeof(DataRecord) && DataRecord != null)
             {
                 // Two consecutive top-level rows get a blank row between them. The iprevlevel
-                // updates below are local to this call and do not reach later calls.
+                // updates below reach later calls through ref.
                 if (iprevlevel == iHierarchichal & iprevlevel == 0)
                 {
                     DisplayBlankRow(tblReportList, tblReportList.Last().RowGroups.Count());
@@ -395,7 +404,7 @@ namespace Dalrilia.Common
 
         #region ExportXamDataGridRecords
 
-        private static void ExportXamDataGridRecords(List<Table> tblReportList, RecordCollectionBase records, int startindex, Int32 iprevlevel, Boolean firstheader, String default_currency_symbol, bool isBalance)
+        private static void ExportXamDataGridRecords(List<Table> tblReportList, RecordCollectionBase records, int startindex, ref Int32 iprevlevel, Boolean firstheader, String default_currency_symbol, bool isBalance)
         {
             // Exact type test: only a GroupByRecordCollection takes this branch. Each group row is
             // emitted, then its children, depth first.
@@ -403,11 +412,11 @@ namespace Dalrilia.Common
             {
                 foreach (GroupByRecord record in records)
                 {
-                    MakeWorkSheetRow(tblReportList, record, startindex, iprevlevel, isBalance);
+                    MakeWorkSheetRow(tblReportList, record, startindex, ref iprevlevel, isBalance);
                     if (record.HasChildren)
                     {
                         // Traverse down into the childs 
-                        ExportXamDataGridRecords(tblReportList, record.ChildRecords, startindex, iprevlevel, firstheader, default_currency_symbol, isBalance);
+                        ExportXamDataGridRecords(tblReportList, record.ChildRecords, startindex, ref iprevlevel, firstheader, default_currency_symbol, isBalance);
                     }
                 }
             }
@@ -424,7 +433,7 @@ namespace Dalrilia.Common
                         MakeWorkSheetHeaderRow(tblReportList, record, startindex, firstheader, default_currency_symbol, isBalance);
                     }
 
-                    MakeWorkSheetRow(tblReportList, record, startindex, iprevlevel, isBalance);
+                    MakeWorkSheetRow(tblReportList, record, startindex, ref iprevlevel, isBalance);
 
                     // Collapsed records are exported without their children, matching what the
                     // grid shows.
@@ -434,12 +443,12 @@ namespace Dalrilia.Common
                         {
                             // Only the last child collection of a data record is descended into;
                             // any earlier child collections are skipped.
-                            ExportXamDataGridRecords(tblReportList, DataRecord.ChildRecords[DataRecord.ChildRecords.Count - 1].ChildRecords, startindex, iprevlevel, firstheader, default_currency_symbol, isBalance);
+                            ExportXamDataGridRecords(tblReportList, DataRecord.ChildRecords[DataRecord.ChildRecords.Count - 1].ChildRecords, startindex, ref iprevlevel, firstheader, default_currency_symbol, isBalance);
                         }
                         else
                         {
                             var gbr = record as GroupByRecord;
-                            ExportXamDataGridRecords(tblReportList, gbr.ChildRecords, startindex, iprevlevel, firstheader, default_currency_symbol, isBalance);
+                            ExportXamDataGridRecords(tblReportList, gbr.ChildRecords, startindex, ref iprevlevel, firstheader, default_currency_symbol, isBalance);
                         }
                     }
                 }

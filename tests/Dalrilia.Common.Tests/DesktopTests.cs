@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -76,6 +77,21 @@ namespace Dalrilia.Common.Tests
                 Assert.Same(Cursors.WaitCursor, Cursor.Current);
             }
             Assert.Same(before, Cursor.Current);
+        }
+
+        [Fact]
+        public void ExportCopiesTheVisibleRowsOfADataView()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name");
+            table.Columns.Add("Amount", typeof(int));
+            table.Rows.Add("Sales", 100);
+            table.Rows.Add("Costs", -40);
+            DataView view = new DataView(table) { RowFilter = "Amount > 0" };
+
+            WorkSheetExporter.Export(view);
+
+            Assert.Equal("Name\tAmount\r\nSales\t100\r\n", ClipboardCache.GetText());
         }
     }
 }
