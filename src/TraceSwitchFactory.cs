@@ -19,11 +19,11 @@ namespace Dalrilia.Common
 		public static TraceSwitch TraceSwitch => traceSwitch;
 
 		/// <summary>
-		/// Time and message share one line with no separator.
+		/// Time and message share one line, a space between them.
 		/// </summary>
 		public static void TraceWriteLineWithTime(bool level, string message)
 		{
-			Trace.WriteIf(level, System.DateTime.Now.ToString());
+			Trace.WriteIf(level, System.DateTime.Now + " ");
 			Trace.WriteLineIf(level, message);
 			Trace.Flush();
 		}
