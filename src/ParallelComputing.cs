@@ -102,7 +102,14 @@ namespace Dalrilia.Common
 			RunInThreads(delegates);
 		}
 
-		
+		/// <summary>
+		/// Runs the actions given to the constructor and to Add, each on its own thread, and returns
+		/// after the last one ends.
+		/// </summary>
+		public void Run()
+		{
+			RunInThreads(_actions);
+		}
 
 		private static IList<Thread> createThreads(IList<Action> delegates)
 		{

@@ -20,6 +20,21 @@ namespace Dalrilia.Common.Tests
         }
 
         [Fact]
+        public void RunRunsTheActionsGivenToTheConstructorAndAddOnceEach()
+        {
+            int[] calls = new int[3];
+            ParallelComputing work = new ParallelComputing(
+                () => { Thread.Sleep(50); Interlocked.Increment(ref calls[0]); },
+                () => { Thread.Sleep(50); Interlocked.Increment(ref calls[1]); });
+            work.Add(() => { Thread.Sleep(50); Interlocked.Increment(ref calls[2]); });
+
+            work.Run();
+            int[] endedByRun = (int[])calls.Clone();
+
+            Assert.Equal(new[] { 1, 1, 1 }, endedByRun);
+        }
+
+        [Fact]
         public void RunInThreadsWithoutWaitingReturnsBeforeTheActionsEnd()
         {
             ManualResetEvent gate = new ManualResetEvent(false);
