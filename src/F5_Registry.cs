@@ -18,7 +18,7 @@ namespace Dalrilia.Common
         {
             try
             {
-                Registry.LocalMachine.CreateSubKey(RegistryPath);
+                Registry.LocalMachine.CreateSubKey(RegistryPath)?.Dispose();
             }
             catch { }
         }
@@ -27,7 +27,7 @@ namespace Dalrilia.Common
         {
             try
             {
-                Registry.LocalMachine.CreateSubKey(RegistryPath);
+                Registry.LocalMachine.CreateSubKey(RegistryPath)?.Dispose();
             }
             catch { }
         }
@@ -41,9 +41,9 @@ namespace Dalrilia.Common
         {
             try
             {
-                RegistryKey registryKey = Registry.LocalMachine.CreateSubKey(RegistryPath);
-                if (registryKey != null)
-                    return registryKey.GetValue(key);
+                using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(RegistryPath))
+                    if (registryKey != null)
+                        return registryKey.GetValue(key);
             }
             catch { }
             return null;
@@ -59,12 +59,12 @@ namespace Dalrilia.Common
         {
             try
             {
-                RegistryKey registryKey = Registry.LocalMachine.CreateSubKey(RegistryPath); 
-                if (registryKey != null) 
-                { 
-                    registryKey.SetValue(key, value); 
-                    return true; 
-                }
+                using (RegistryKey registryKey = Registry.LocalMachine.CreateSubKey(RegistryPath)) 
+                    if (registryKey != null) 
+                    { 
+                        registryKey.SetValue(key, value); 
+                        return true; 
+                    }
             }
             catch { }
             return false;

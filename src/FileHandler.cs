@@ -87,6 +87,7 @@ namespace Dalrilia.Common
                         zipF5x.Save();
                     }
                 }
+                Directory.Delete(targetDir, true);
 
                 if (deleteXmlOnCompletion)
                     File.Delete(xml);
@@ -167,6 +168,8 @@ namespace Dalrilia.Common
         {
             int firstIndex = fullPath.LastIndexOf('\\');
             int lastIndex = fullPath.LastIndexOf('.');
+            if (lastIndex <= firstIndex)
+                lastIndex = fullPath.Length;
 
             return fullPath.Substring(firstIndex + 1, lastIndex - firstIndex - 1);
         }

@@ -324,7 +324,7 @@ namespace Dalrilia.Common
         /// As with the Period members, the value less 100500 is the number of such periods in a
         /// year: 1, 4, 365 and 12.
         /// </summary>
-        AnnuallyPeriodCollection = 100501, QuarterlyPeriodCollection = 100504, DailyPeriodCollection = 100511, MonthlyPeriodCollection = 100512, 
+        AnnuallyPeriodCollection = 100501, QuarterlyPeriodCollection = 100504, DailyPeriodCollection = 100865, MonthlyPeriodCollection = 100512, 
         PaymentProfilePeriodCollection = 100700, RetentionPaymentProfilePeriodCollection = 100710,
         ReportCollection = 100900, ReportCollectionSet = 100990,
         Region = 110000,

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 
 namespace Dalrilia.Common
 {
@@ -13,6 +14,7 @@ namespace Dalrilia.Common
 
             //instantiate splash
             ProgressDialog splash = new ProgressDialog("Calculating System Records...\r\n Please Wait.");
+            Exception error = null;
 
             //set up parameters for doing work with background worker
             splash.Loaded += (_, args) =>
@@ -29,12 +31,15 @@ namespace Dalrilia.Common
                 //after done
                 worker.RunWorkerCompleted += (s, workerArgs) =>
                 {
-                    // Also runs when work throws; the exception is not rethrown here.
+                    // Also runs when work throws; the exception is rethrown after ShowDialog.
+                    error = workerArgs.Error;
                     splash.Close();
                 };
                 worker.RunWorkerAsync();
             };
             splash.ShowDialog();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
 }

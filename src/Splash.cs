@@ -63,8 +63,7 @@ namespace Dalrilia.Common
 	public class SplashInBackground : Splash
 	{
 		/// <summary>
-		/// Defaults to a 1000 ms auto-hide, which the base constructor waits out before this body
-		/// runs.
+		/// Defaults to a 1000 ms auto-hide, which this body waits out once the splash is placed.
 		/// </summary>
 		public SplashInBackground(String text, int autoHideAfterMS = 1000)
 			: base(new Window
@@ -84,12 +83,17 @@ namespace Dalrilia.Common
 					Margin = new Thickness(20.0),
 					Content = text
 				}
-			}, autoHideAfterMS)
+			})
 		{
 			// Places the splash 200 px in from the main window's right and bottom edges: Left 100,
 			// Width 1200 and a splash 300 wide give 800. Requires a MainWindow.
-			_window.Left = System.Windows.Application.Current.MainWindow.Left + System.Windows.Application.Current.MainWindow.Width - _window.Width - 200;
-			_window.Top = System.Windows.Application.Current.MainWindow.Top + System.Windows.Application.Current.MainWindow.Height - _window.Height - 200;
+			_window.Left = System.Windows.Application.Current.MainWindow.Left + System.Windows.Application.Current.MainWindow.Width - _window.ActualWidth - 200;
+			_window.Top = System.Windows.Application.Current.MainWindow.Top + System.Windows.Application.Current.MainWindow.Height - _window.ActualHeight - 200;
+			if (autoHideAfterMS > 0)
+			{
+				Thread.Sleep(autoHideAfterMS);
+				this.Dispose();
+			}
 		}
 	}
 }

@@ -427,8 +427,9 @@ namespace Dalrilia.Common
                     DataRecord DataRecord = record as DataRecord;
                     int lvl = GetHierarchichalLevel(record);
                     // A header is emitted before the first top-level data record of each
-                    // collection, so each top-level collection starts a new table.
-                    if (DataRecord != null && record.Index == 0 && lvl == 0)
+                    // collection, so each top-level collection starts a new table. In a grouped
+                    // grid, the first data record under a group starts the first table.
+                    if (DataRecord != null && record.Index == 0 && (lvl == 0 || tblReportList.Count == 0))
                     {
                         MakeWorkSheetHeaderRow(tblReportList, record, startindex, firstheader, default_currency_symbol, isBalance);
                     }
