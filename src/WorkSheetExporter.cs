@@ -170,8 +170,7 @@ namespace Dalrilia.Common
         {
             tblReportList[tblReportList.Count - 1].RowGroups.Insert(index, new TableRowGroup());
             tblReportList[tblReportList.Count - 1].RowGroups[index].Rows.Add(new TableRow());
-            TableRow tr = new TableRow();
-            tr = tblReportList[tblReportList.Count - 1].RowGroups[index].Rows[0];
+            TableRow tr = tblReportList[tblReportList.Count - 1].RowGroups[index].Rows[0];
 
             for (int i = 0; i < tblReportList[tblReportList.Count - 1].Columns.Count; i++)
             {
@@ -200,8 +199,7 @@ namespace Dalrilia.Common
                 }
                 tblReportList[tblReportList.Count - 1].RowGroups.Add(new TableRowGroup());
                 tblReportList[tblReportList.Count - 1].RowGroups[tblReportList[tblReportList.Count - 1].RowGroups.Count - 1].Rows.Add(new TableRow());
-                TableRow tr = new TableRow();
-                tr = tblReportList[tblReportList.Count - 1].RowGroups[tblReportList[tblReportList.Count - 1].RowGroups.Count - 1].Rows[0];
+                TableRow tr = tblReportList[tblReportList.Count - 1].RowGroups[tblReportList[tblReportList.Count - 1].RowGroups.Count - 1].Rows[0];
 
                 int count = DataRecord.Cells.Count;
                 Double LThickness = 0;
@@ -212,7 +210,7 @@ namespace Dalrilia.Common
                 int iBorderCol = -1;
                 foreach (Cell d in DataRecord.Cells)
                 {
-                    if (((FieldItem)d.Field).Name == "BORDER")
+                    if (d.Field.Name == "BORDER")
                     {
                         iBorderCol = iBorderColIndex;
                         break;
@@ -223,7 +221,7 @@ namespace Dalrilia.Common
                 // field, so the column counts stay aligned.
                 for (int i = 0; i < count - 1; i++)
                 {
-                    if (((FieldItem)DataRecord.Cells[i].Field).Visibility == System.Windows.Visibility.Visible)
+                    if (DataRecord.Cells[i].Field.Visibility == System.Windows.Visibility.Visible)
                     {
                         TableCell tc = null;
                         // The first visible cell is the row label: bold at the top level,
@@ -273,7 +271,7 @@ namespace Dalrilia.Common
                     }
                     // After NAME, the loop jumps to startindex, so the cells between NAME and
                     // startindex are never exported.
-                    if (((FieldItem)DataRecord.Cells[i].Field).Name == "NAME")
+                    if (DataRecord.Cells[i].Field.Name == "NAME")
                     {
                         i = startindex - 1;
                     }
@@ -359,7 +357,6 @@ namespace Dalrilia.Common
 
                 tblReportList[tblReportList.Count - 1].RowGroups.Add(new TableRowGroup());
                 tblReportList[tblReportList.Count - 1].RowGroups[tblReportList[tblReportList.Count - 1].RowGroups.Count - 1].Rows.Add(new TableRow());
-                tr = new TableRow();
                 tr = tblReportList[tblReportList.Count - 1].RowGroups[tblReportList[tblReportList.Count - 1].RowGroups.Count - 1].Rows[0];
                 foreach (String h in header)
                 {

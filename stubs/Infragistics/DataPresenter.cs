@@ -33,23 +33,15 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class FieldItem
+    public class Field
     {
         public string Name { get; }
+        public object Label { get; }
         public Visibility Visibility { get; } = Visibility.Visible;
 
-        internal FieldItem(string name)
+        internal Field(string name, object label)
         {
             Name = name;
-        }
-    }
-
-    public class Field : FieldItem
-    {
-        public object Label { get; }
-
-        internal Field(string name, object label) : base(name)
-        {
             Label = label;
         }
     }
