@@ -30,13 +30,12 @@ namespace Dalrilia.Common
 			base.BorderBrush = Brushes.LightBlue;
 			ShowInTaskbar = false;
 			Topmost = true;
-			Label label = lblText;
-			label.HorizontalAlignment = HorizontalAlignment.Center;
-			label.VerticalAlignment = VerticalAlignment.Center;
-			label.Margin = new Thickness(20.0);
+			lblText.HorizontalAlignment = HorizontalAlignment.Center;
+			lblText.VerticalAlignment = VerticalAlignment.Center;
+			lblText.Margin = new Thickness(20.0);
 			// Null selects the default wait message.
-			label.Content = (text == null) ? "This may take a few moments. Please wait..." : text;
-			base.Content = label;
+			lblText.Content = (text == null) ? "This may take a few moments. Please wait..." : text;
+			base.Content = lblText;
 		}
 	}
 }
