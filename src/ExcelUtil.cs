@@ -87,11 +87,11 @@ namespace Dalrilia.Common
                     pnlWorkSheet.PrintOptions.Header = "&L&20" + "Data Export";
                 pnlWorkSheet.PrintOptions.MaxPagesVertically = 0;
 
-                XamTreeGrid result = new XamTreeGrid();
-                result.BeginInit();
-                result.EndInit();
+                XamTreeGrid pnlGrid = new XamTreeGrid();
+                pnlGrid.BeginInit();
+                pnlGrid.EndInit();
 
-                result.DataSource = pnLViewData;
+                pnlGrid.DataSource = pnLViewData;
                 ExportOptions options = new ExportOptions
                 {
                     ExcludeFieldSettings = false,
@@ -100,23 +100,20 @@ namespace Dalrilia.Common
                 };
 
                 //Exports an entire XamTreeGrid with respect to relation with data windows.
-                excelExporter.Export(result, pnlWorkSheet, options);
-                XamTreeGrid result1 = new XamTreeGrid();
+                excelExporter.Export(pnlGrid, pnlWorkSheet, options);
+                XamTreeGrid balanceSheetGrid = new XamTreeGrid();
 
-                result1.BeginInit();
-                result1.EndInit();
+                balanceSheetGrid.BeginInit();
+                balanceSheetGrid.EndInit();
 
-                result1.DataSource = balanceSheetViewData;
+                balanceSheetGrid.DataSource = balanceSheetViewData;
 
                 //ISO A4
                 balanceWorksheet.PrintOptions.Orientation = Orientation.Portrait;
                 balanceWorksheet.PrintOptions.ScalingType = ScalingType.FitToPages;
                 balanceWorksheet.PrintOptions.PaperSize = PaperSize.A4;
 
-                excelExporter.Export(result1, balanceWorksheet, options);
-
-                result = null;
-                result1 = null;
+                excelExporter.Export(balanceSheetGrid, balanceWorksheet, options);
             }
             catch (System.IO.IOException ex)
             {
@@ -157,8 +154,8 @@ namespace Dalrilia.Common
 
             // Insert format if cell content is decimal
             decimal dVal;
-            NodeType _nodeType = (NodeType)(string.IsNullOrEmpty(e.Record.Cells["BudgetDataType"].Value.ToString()) ? 0 : int.Parse(e.Record.Cells["BudgetDataType"].Value.ToString()));
-            if (e.Value != null && decimal.TryParse(e.Value.ToString(), out dVal) && _nodeType != NodeType.Memo)
+            NodeType nodeType = (NodeType)(string.IsNullOrEmpty(e.Record.Cells["BudgetDataType"].Value.ToString()) ? 0 : int.Parse(e.Record.Cells["BudgetDataType"].Value.ToString()));
+            if (e.Value != null && decimal.TryParse(e.Value.ToString(), out dVal) && nodeType != NodeType.Memo)
             {
                 tmCF.FormatString = currencySymbol + @"#,##0;(" + currencySymbol + @"#,##0);$0";
                 if (dVal < 0)
