@@ -90,14 +90,9 @@ namespace Dalrilia.Common
 
 			IList<Action> delegates = new List<Action>();
 
-			using (var e = E.GetEnumerator())
+			foreach (T t in E)
 			{
-				while (e.MoveNext())
-				{
-					// Copied to a local so each closure captures its own element.
-					T t = e.Current;
-					delegates.Add(() => D(t));
-				}
+				delegates.Add(() => D(t));
 			}
 			RunInThreads(delegates);
 		}
@@ -114,13 +109,9 @@ namespace Dalrilia.Common
 		private static IList<Thread> createThreads(IList<Action> delegates)
 		{
 			IList<Thread> threads = new List<Thread>();
-			using (var e = delegates.GetEnumerator())
+			foreach (Action d in delegates)
 			{
-				while (e.MoveNext())
-				{
-					Action d = e.Current;
-					threads.Add(new Thread(() => d()));
-				}
+				threads.Add(new Thread(() => d()));
 			}
 			return threads;
 		}
