@@ -21,7 +21,7 @@ namespace Dalrilia.Common
         {
             string targetDir = Path.GetTempPath() + "F5_" + Guid.NewGuid().ToString() + "\\";
             string targetFile = string.Empty;
-            string encryptedPassword = string.Empty;
+            string zipPassword = string.Empty;
 
             //need to establish whether this is a f5 or f5x
 
@@ -37,24 +37,24 @@ namespace Dalrilia.Common
                     //read encrypted password
                     using (StreamReader sr = new StreamReader(targetDir + "key"))
                     {
-                        encryptedPassword = sr.ReadToEnd();
-                        encryptedPassword = DecryptPassword(encryptedPassword);
+                        zipPassword = sr.ReadToEnd();
+                        zipPassword = DecryptPassword(zipPassword);
                     }
                 }
             }
             else
             {
                 if (password == null)
-                    encryptedPassword = "";
+                    zipPassword = "";
                 else
-                    encryptedPassword = password;
+                    zipPassword = password;
 
                 targetFile = mainfile;
             }
 
             using (ZipFile zip = ZipFile.Read(targetFile))
             {
-                zip.Password = encryptedPassword;
+                zip.Password = zipPassword;
                 zip.FlattenFoldersOnExtract = true;
                 zip.ExtractAll(targetDir);
 
